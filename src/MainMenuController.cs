@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class MainMenuController : MonoBehaviour {
+    public static int selectedLevel;
+}
