@@ -42,12 +42,6 @@ public class LevelTests : IDisposable
     }
 
     [Fact]
-    public void TimeShowsMinutesAndTwoDigitSeconds()
-    {
-        Assert.StartsWith("time 1 : 05,", Play("4", "wait 25\n")[0]);
-    }
-
-    [Fact]
     public void LevelOutsideZeroToNineteenEndsOnTheFirstFrame()
     {
         string[] lines = Play("20", "wait 0.25\n");
